@@ -19,6 +19,7 @@ public static class Host
 	public static void Main()
 	{
 		Zone zone=Start();
+		FieldInfo[] outputs=typeof(Zone).GetFields().Where(f => Is(f, FieldType.VarOutput)).ToArray();
 		string line;
 		while ((line=Console.ReadLine())!=null)
 		{
@@ -30,8 +31,7 @@ public static class Host
 				else Console.Error.WriteLine("Not an input=true|false pair: "+pair);
 			}
 			zone.__Zone();
-			Console.WriteLine(string.Join(" ", typeof(Zone).GetFields().Where(f => Is(f, FieldType.VarOutput))
-				.Select(f => f.Name+"="+(f.GetValue(zone) is UInt16 code ? code.ToString("X4") : f.GetValue(zone)))));
+			Console.WriteLine(string.Join(" ", outputs.Select(f => f.Name+"="+(f.GetValue(zone) is UInt16 code ? code.ToString("X4") : f.GetValue(zone)))));
 		}
 	}
 }
