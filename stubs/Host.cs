@@ -31,7 +31,7 @@ public static class Host
 				else Console.Error.WriteLine("Not an input=true|false pair: "+pair);
 			}
 			zone.__Zone();
-			Console.WriteLine(string.Join(" ", outputs.Select(f => f.Name+"="+(f.GetValue(zone) is UInt16 code ? code.ToString("X4") : f.GetValue(zone)))));
+			Console.WriteLine(string.Join(" ", outputs.Select(f => f.Name+"="+(f.GetValue(zone) switch { UInt16 code => code.ToString("X4"), object value => value }))));
 		}
 	}
 }
